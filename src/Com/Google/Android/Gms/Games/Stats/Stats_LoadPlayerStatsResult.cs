@@ -1,0 +1,12 @@
+using Com.Google.Android.Gms.Common.Api;
+
+namespace Com.Google.Android.Gms.Games.Stats
+{
+    public interface Stats_LoadPlayerStatsResult : Result
+    {
+        /// <summary>
+        /// Check the inherited getStatus before reading the stats.
+        /// </summary>
+        PlayerStats getPlayerStats();
+    }
+}
