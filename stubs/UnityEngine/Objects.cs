@@ -102,10 +102,17 @@ namespace UnityEngine
 
         public T GetComponent<T>()
         {
+            T[] found = GetComponents<T>();
+            return found.Length > 0 ? found[0] : default(T);
+        }
+
+        public T[] GetComponents<T>()
+        {
+            var found = new List<T>();
             foreach (Component c in components)
-                if (c is T found)
-                    return found;
-            return default(T);
+                if (c is T t)
+                    found.Add(t);
+            return found.ToArray();
         }
 
         public void SetActive(bool value)
