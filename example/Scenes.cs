@@ -103,11 +103,15 @@ public static class Scenes
         shop.car_names = new[] { "HATCHBACK", "SEDAN", "SPORTS", "JEEP", "RACER", "SUPERCAR" };
         shop.speed_bar = Bar("speed", shop.gameObject, 10, 0);
         shop.handling_bar = Bar("handling", shop.gameObject, 10, 0);
-        shop.car_name_txt = Label("name", shop.gameObject);
-        shop.coins_text = Label("coins", shop.gameObject);
-        shop.select_btn = Make("select", shop.gameObject).AddComponent<Button>();
-        shop.price = Label("price", shop.select_btn.gameObject);
-        shop.coin_img = Make("coin", shop.select_btn.gameObject).AddComponent<Image>();
+        (shop.car_name_txt, shop.coins_text, shop.select_btn, shop.price, shop.coin_img) = ShopParts(shop.gameObject);
+    }
+
+    // What both shops hold: the name and coin texts, and the select button with its price and coin image.
+    static (Text, Text, Button, Text, Image) ShopParts(GameObject shop)
+    {
+        Text name = Label("name", shop), coins = Label("coins", shop);
+        var select = Make("select", shop).AddComponent<Button>();
+        return (name, coins, select, Label("price", select.gameObject), Make("coin", select.gameObject).AddComponent<Image>());
     }
 
     static void Tracks()
@@ -117,11 +121,7 @@ public static class Scenes
         shop.tracks = Sprites("track", 5);
         shop.prices = new[] { 0, 500, 600, 700, 850 };
         shop.track_names = new[] { "CITY", "DESERT", "SNOW", "NIGHT", "FOREST" };
-        shop.track_name_txt = Label("name", shop.gameObject);
-        shop.coins_text = Label("coins", shop.gameObject);
-        shop.select_btn = Make("select", shop.gameObject).AddComponent<Button>();
-        shop.price = Label("price", shop.select_btn.gameObject);
-        shop.coin_img = Make("coin", shop.select_btn.gameObject).AddComponent<Image>();
+        (shop.track_name_txt, shop.coins_text, shop.select_btn, shop.price, shop.coin_img) = ShopParts(shop.gameObject);
     }
 
     // Lanes at x -1.22, -0.43, 0.58 and 1.33, road edges at +-1.85; traffic, police and pickups

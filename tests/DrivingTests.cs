@@ -85,6 +85,7 @@ public class DrivingTests : Play
         Do("wait 0.5");
         Assert.True(Coin.ismagnet);
         Assert.True(Shows("MAGNET"));
+        Assert.Equal("magnet pickup", Soundmanager.instance.audioS.clip.name);
         GameObject far = Drop(Pickups.coin, 5, 1.3f);
         Do("wait 1");
         Assert.True(far == null);
@@ -117,6 +118,7 @@ public class DrivingTests : Play
         Do("wait 0.5");
         Assert.True(Sheldbar.issheld);
         Assert.True(Shows("SHIELD"));
+        Assert.Equal("shield pickup", Soundmanager.instance.audioS.clip.name);
         Drop(Traffic, 1.2f);
         Do("wait 0.2");
         Assert.False(UIManager.isover);

@@ -26,7 +26,11 @@ public abstract class Play : IDisposable
         Host.Start();
     }
 
-    public void Dispose() { Console.SetOut(console); }
+    public void Dispose()
+    {
+        Console.SetOut(console);
+        Assert.DoesNotContain("Exception in", output.ToString());
+    }
 
     protected static void Do(params string[] commands)
     {
@@ -57,15 +61,18 @@ public abstract class Play : IDisposable
         return UnityEngine.Object.Instantiate(prefab, Player.transform.position + new Vector3(right, above, 0), Quaternion.identity);
     }
 
-    /// <summary>Plays on, with the tank kept full and no police, until done holds.</summary>
-    protected static void Until(Func<bool> done, float seconds)
+    /// <summary>Plays on until done holds; calm keeps the tank full and the police away.</summary>
+    protected static void Until(Func<bool> done, float seconds, bool calm = true)
     {
-        for (float t = 0; !done(); t += 0.5f)
+        for (float t = 0; !done(); t += 0.1f)
         {
             Assert.True(t < seconds, "timed out");
-            Fuel.value = 7;
-            Get<Policegenerator>("police car generator").enabled = false;
-            Do("wait 0.5");
+            if (calm)
+            {
+                Fuel.value = 7;
+                Get<Policegenerator>("police car generator").enabled = false;
+            }
+            Do("wait 0.1");
         }
     }
 }

@@ -6,14 +6,7 @@ public class RoadEventTests : Play
 {
     static Cargenerator Cars { get { return Get<Cargenerator>("carGenerator"); } }
 
-    static void UntilChase()
-    {
-        for (float t = 0; !Shows("POLICE CAR CHASING YOU\n RUN"); t += 0.1f)
-        {
-            Assert.True(t < 35, "no chase");
-            Do("wait 0.1");
-        }
-    }
+    static void UntilChase() { Until(() => Shows("POLICE CAR CHASING YOU\n RUN"), 35, false); }
 
     [Fact]
     public void PoliceChaseFromTheActiveLineAndArrestOnContact()
@@ -53,11 +46,7 @@ public class RoadEventTests : Play
     public void PoliceBeforeTheChaseOnlyRemoveTrafficTheyTouch()
     {
         Drive();
-        for (float t = 0; Tagged("police").Count == 0; t += 0.1f)
-        {
-            Assert.True(t < 31, "no police");
-            Do("wait 0.1");
-        }
+        Until(() => Tagged("police").Count > 0, 31, false);
         GameObject police = Tagged("police")[0];
         GameObject car = Object.Instantiate(Traffic, police.transform.position + new Vector3(0, -0.5f, 0), Quaternion.identity);
         Do("wait 0.1");

@@ -163,7 +163,6 @@ namespace UnityEngine
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
         internal override bool gone { get { return gameObject.destroyed; } }
         public Transform transform { get { return gameObject.transform; } }
-        public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 
         // A copy made by Instantiate: the same field values, but none of the original's life.

@@ -40,7 +40,6 @@ namespace UnityEngine
     public static class Social
     {
         public static ISocialPlatform Active;
-        public static ILocalUser localUser { get { return Active.localUser; } }
         public static void ShowLeaderboardUI() { Active.ShowLeaderboardUI(); }
         public static void ShowAchievementsUI() { Active.ShowAchievementsUI(); }
         public static void ReportScore(long score, string board, Action<bool> callback) { Active.ReportScore(score, board, callback); }
