@@ -8,8 +8,6 @@ namespace UnityEngine
 {
     public class Object
     {
-        internal static int count;
-        internal int id = ++count;
         string objectName;
 
         public virtual string name { get { return objectName; } set { objectName = value; } }
@@ -42,6 +40,8 @@ namespace UnityEngine
             return (T)map[original];
         }
 
+        // Destroys a whole object, at the end of the frame or t seconds later; the scripts destroy no
+        // single component.
         public static void Destroy(Object obj, float t = 0f)
         {
             GameObject target = obj as GameObject;
@@ -169,7 +169,6 @@ namespace UnityEngine
         internal virtual Component Copy()
         {
             var c = (Component)MemberwiseClone();
-            c.id = ++count;
             c.awoken = false;
             return c;
         }
