@@ -38,13 +38,14 @@ public static class Host
     {
         string[] words = line.Trim().Split(new[] { ' ' }, 2);
         string arg = words.Length > 1 ? words[1].Trim() : "";
+        bool number = float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out float value);
         switch (words[0])
         {
-            case "wait":
-                Engine.Run(float.Parse(arg, CultureInfo.InvariantCulture));
+            case "wait" when number:
+                Engine.Run(value);
                 return;
-            case "tilt":
-                Input.acceleration = new Vector3(float.Parse(arg, CultureInfo.InvariantCulture), 0, 0);
+            case "tilt" when number:
+                Input.acceleration = new Vector3(value, 0, 0);
                 return;
             case "click":
                 Click(arg);
