@@ -12,6 +12,7 @@ using UnityEngine.UI;
 public static class Host
 {
     static readonly string[] roadTags = { "player", "ecar", "police", "ambulance", "bike", "plane", "coin", "fulecane", "magnet", "sheld" };
+    static bool loaded;
 
     public static void Main()
     {
@@ -30,7 +31,7 @@ public static class Host
         Application.platform = RuntimePlatform.Android;
         Application.isEditor = false;
         Time.timeScale = 1;
-        Engine.SceneBuilder = Scenes.Build;
+        Engine.SceneBuilder = index => { loaded = true; Scenes.Build(index); };
         SceneManager.LoadScene(0);
     }
 
@@ -42,7 +43,7 @@ public static class Host
         switch (words[0])
         {
             case "wait" when number:
-                Engine.Run(value);
+                Play(value);
                 return;
             case "tilt" when number:
                 Input.acceleration = new Vector3(value, 0, 0);
@@ -67,8 +68,20 @@ public static class Host
                 return;
         }
         // A touch or a key lasts one frame.
-        Engine.Run(Engine.FrameTime);
-        Input.keys.Remove(KeyCode.Escape);
+        Play(Engine.FrameTime);
+    }
+
+    // Plays the frames, the back key let go after the first; a scene that the last of them loaded gets
+    // its first frame too, as the phone shows a loaded scene only after its scripts have started.
+    static void Play(float seconds)
+    {
+        loaded = false;
+        for (long n = (long)Math.Round(seconds / Engine.FrameTime); n > 0 || loaded; n--)
+        {
+            loaded = false;
+            Engine.Run(Engine.FrameTime);
+            Input.keys.Remove(KeyCode.Escape);
+        }
     }
 
     // What a UI button's OnClick does: calls a public method of the scene's active component of that type.

@@ -114,6 +114,7 @@ public class MenuTests : Play
         PlayerPrefs.SetInt("coins", 600);
         Do("wait 3.6", "click Menu.play", "click CarSelection.selectBtn", "back");
         Assert.Equal(2, Scene);
+        Assert.Equal("HATCHBACK", Text("CarSelection/name"));
         Do("click CarSelection.selectBtn", "click TrackSelection.righttButton", "click TrackSelection.righttButton");
         Assert.Equal("SNOW", Text("TrackSelection/name"));
         Assert.Equal("600", Text("TrackSelection/select/price"));
