@@ -32,7 +32,7 @@ public class Cargenerator : MonoBehaviour {
 		}
 	}
 	void removeit(float rv1){//removing from the used sorce
-		string t=rv1.ToString();
+		string t=rv1.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		// Matches the float's string form, e.g. -1.22f gives "-1.22"; no match leaves the list
 		// unchanged.
 		if (t == "-1.22") {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using System.Text.RegularExpressions;
@@ -48,6 +49,9 @@ public class DrivingTests : Play
     [Fact]
     public void TrafficComesDownInALaneOtherThanTheLastAndLeavesAtTheBottom()
     {
+        var comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        comma.NumberFormat.NumberDecimalSeparator = ",";
+        CultureInfo.CurrentCulture = comma;
         Drive();
         var lanes = new List<float>();
         var seen = new HashSet<GameObject>();
@@ -58,6 +62,7 @@ public class DrivingTests : Play
                 if (seen.Add(car))
                     lanes.Add(car.transform.position.x);
         }
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         Assert.InRange(lanes.Count, 4, 6);
         Assert.All(lanes, x => Assert.Contains(x, new[] { -1.22f, -0.43f, 0.58f, 1.33f }));
         for (int i = 1; i < lanes.Count; i++)
