@@ -284,8 +284,7 @@ public class Playercar : MonoBehaviour
 
             else if (Sheldbar.issheld)
             {
-                GameObject terrorist1;
-                terrorist1 = Instantiate(explosion, col.gameObject.transform.position, Quaternion.identity);
+                GameObject blast = Instantiate(explosion, col.gameObject.transform.position, Quaternion.identity);
                 Destroy(col.gameObject);
                 // Resets the car's tilt so its collider sits straight again after the hit.
                 transform.localRotation = Quaternion.Euler(0f, 0f, 0f);  // for colider to work angal playar car revel restet
@@ -305,7 +304,7 @@ public class Playercar : MonoBehaviour
                 animcoinbar.SetTrigger("scale");
 
                 Soundmanager.instance.explosionn();
-                Destroy(terrorist1, .35f);
+                Destroy(blast, .35f);
                 // A shield kill pays 3 coins; the police car pays 6 when it is wrecked in
                 // Policefollow.
                 count += 3;

@@ -152,12 +152,10 @@ public class Policefollow : MonoBehaviour
             if (follownow)
             {
                 //colider destry 
-                GameObject terrorist1;
-                terrorist1 = Instantiate(explosion, col.gameObject.transform.position, Quaternion.identity);
+                GameObject carblast = Instantiate(explosion, col.gameObject.transform.position, Quaternion.identity);
                 Destroy(col.gameObject);
 
-                GameObject terrorist2;
-                terrorist2 = Instantiate(explosion, transform.position, Quaternion.identity);
+                GameObject policeblast = Instantiate(explosion, transform.position, Quaternion.identity);
                 // Destroying this object runs OnDestroy, which clears ispcar and re-enables the
                 // generator.
                 Destroy(gameObject);
@@ -172,8 +170,8 @@ public class Policefollow : MonoBehaviour
                 Soundmanager.instance.explosionn();
                 animcoinbar.SetTrigger("scale");
                 //self destry
-                Destroy(terrorist1, .35f);
-                Destroy(terrorist2, .35f);
+                Destroy(carblast, .35f);
+                Destroy(policeblast, .35f);
                 UIManager.pcar_ditro_sts++;
 
                 side.SetTrigger("policeno");
