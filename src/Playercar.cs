@@ -49,7 +49,7 @@ public class Playercar : MonoBehaviour
     public GameObject pcargenobj; public Policegenerator pcargentor;
 
     // for speed controle 
-    float one ;
+    float scoreinterval;
     public float rdspd;
     public float ecspd;
     public float cnspd;
@@ -83,8 +83,8 @@ public class Playercar : MonoBehaviour
     {
         pich = gameObject.GetComponent<AudioSource>();
 
-        one = 1;
-        conttim = one;
+        scoreinterval = 1;
+        conttim = scoreinterval;
         scrcount = 0;
         // Road raises this event; race(1) switches to fast mode and any other value switches back
         // to normal.
@@ -153,7 +153,7 @@ public class Playercar : MonoBehaviour
         //for score
 
         conttim -= Time.deltaTime;
-        // Adds one point per "one" seconds, which is 0.5 s in race mode and 1 s otherwise, and
+        // Adds a point every scoreinterval seconds, 0.5 s in race mode and 1 s otherwise, and
         // saves coins at the same rate.
         if (conttim < 0)
         {
@@ -161,7 +161,7 @@ public class Playercar : MonoBehaviour
             scors.text = scrcount.ToString();
             PlayerPrefs.SetInt("coins", count);
 
-            conttim = one;
+            conttim = scoreinterval;
         }
         
 
@@ -219,7 +219,7 @@ public class Playercar : MonoBehaviour
             Gazetgenerator.coinstat = true;  // for controle coin in public road generate
 
             // Halves the score interval, so points come twice as fast.
-            one = 0.5f;
+            scoreinterval = 0.5f;
         }
         else
         {
@@ -235,7 +235,7 @@ public class Playercar : MonoBehaviour
             cargentor.maxtime = 2.1f;
             Gazetgenerator.coinstat = false;
 
-            one = 1f;
+            scoreinterval = 1f;
         }
     }
 
