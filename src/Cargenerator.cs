@@ -6,7 +6,6 @@ public class Cargenerator : MonoBehaviour {
 	public float mintime, maxtime;
 	float[] generate_posi;
 	float time;
-	float valuetoremove;
 	// Use this for initialization
 	void Start () {
 		// These override any Inspector values, giving a car every 1.8–2.1 s.
@@ -24,15 +23,14 @@ public class Cargenerator : MonoBehaviour {
 		if (time < 0) {
 			car_no = Random.Range (0, ecars.Length);
 			Vector3 posi = new Vector3 (generate_posi[Random.Range(0,generate_posi.Length)],transform.position.y,transform.position.z);
-			GameObject clode=(GameObject) Instantiate (ecars [car_no], posi, transform.rotation);
-			valuetoremove = clode.transform.position.x;
+			GameObject clone = Instantiate (ecars [car_no], posi, transform.rotation);
 			// Drops the lane just used, so the next car spawns in one of the other three.
-			removeit (valuetoremove);
+			removeit (clone.transform.position.x);
 			time = Random.Range (mintime, maxtime);
 		}
 	}
-	void removeit(float rv1){//removing from the used sorce
-		string t=rv1.ToString(System.Globalization.CultureInfo.InvariantCulture);
+	void removeit(float lane){//removing from the used sorce
+		string t=lane.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		// Matches the float's string form, e.g. -1.22f gives "-1.22"; no match leaves the list
 		// unchanged.
 		if (t == "-1.22") {

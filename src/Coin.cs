@@ -19,7 +19,6 @@ public class Coin : MonoBehaviour {
 		// tagged player.
 		if (ismagnet) {
 			Vector2 direction = (transform.position - GameObject.FindGameObjectWithTag("player").transform.position).normalized;
-			float ditance = Vector2.Distance(transform.position, GameObject.FindGameObjectWithTag("player").transform.position);
 			rb.velocity = -direction * 500 * Time.deltaTime;
 		} else {
 			// speed is shared by all coins; across 1 to 5.1 a coin falls at 3.5 to 7.6 units/s.
