@@ -17,8 +17,7 @@ public class Magnetbar : MonoBehaviour
 
     void Update()
     {
-        float j = magnetbar.value;
-        string i = j.ToString();
+        string valuetext = magnetbar.value.ToString();
 
 
         if (Coin.ismagnet)
@@ -29,7 +28,7 @@ public class Magnetbar : MonoBehaviour
 
         // Compares the text of the value read before this frame's drain, so shutdown happens one
         // frame after the slider reaches exactly 0.
-        if (i == "0")
+        if (valuetext == "0")
         {
             Debug.Log("mag 0");
             magnetbar.gameObject.SetActive(false);

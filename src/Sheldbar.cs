@@ -14,15 +14,14 @@ public class Sheldbar : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		float f = sheldbar.value;
-		string fr = f.ToString ();
+		string valuetext = sheldbar.value.ToString ();
 		if(issheld )
 		{
 			sheldbar.gameObject.SetActive (true);
 			sheldbar.value -= Time.deltaTime;
 		}
 		// The bar hides only when the value formats as exactly "0".
-		if(fr == "0")
+		if(valuetext == "0")
 		{Debug.Log("shld 0");
 			sheldbar.gameObject.SetActive(false);
 			issheld = false;
