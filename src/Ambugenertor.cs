@@ -11,7 +11,6 @@ public class Ambugenertor : MonoBehaviour {
 	public Cargenerator cgentor;
 	public Policegenerator pgentor;
 	public Bikegenerator bgentor;
-	GameObject clone;
 	public GameObject textgen;
 	public TextGenerator txtgen;
 

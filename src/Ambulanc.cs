@@ -14,7 +14,7 @@ public class Ambulanc : MonoBehaviour {
 	// Update is called once per frame
 	void LateUpdate () {
 		// Drives upward at 1.6 units/s and is muted once past y 4.55.
-		transform.Translate (new Vector3 (0, 1.6f, 0) * 1 * Time.deltaTime);
+		transform.Translate (new Vector3 (0, 1.6f, 0) * Time.deltaTime);
 		if (transform.position.y > 4.55f) {
 			sourse.volume=0;
 		}

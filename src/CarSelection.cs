@@ -189,6 +189,6 @@ public class CarSelection : MonoBehaviour {
 	private void selectBtnLock(){
 		coin_img.gameObject.SetActive (true);
 		// Locked cars show the price from prices[i] next to the coin icon.
-		price.text = prices [i].ToString() + string.Empty;
+		price.text = prices [i].ToString();
 	}
 }

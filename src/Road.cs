@@ -19,7 +19,6 @@ public class Road : MonoBehaviour {
 		Coin.ismagnet = false;
 		// The index defaults to 0 when "selectedroad" was never saved.
 		GetComponent<Renderer>().material = roads[PlayerPrefs.GetInt("selectedroad")];
-		Coin.ismagnet = false;
 		speed = 0.58f;
 	}
 	
