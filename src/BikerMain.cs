@@ -1,16 +1,16 @@
 using UnityEngine;
 
 public class BikerMain : MonoBehaviour {
-	private float i;
+	private float speed;
 	// Use this for initialization
 
 	void Start () {
-		i = -1.5f;
+		speed = -1.5f;
 	}
 	// Update is called once per frame
 	void Update () {
 		// Moves down at 1.5 units/s; a stopbikers trigger halts it for 6 s, then it moves up at 2.
-		transform.Translate (new Vector3(0,i,0) * 1 * Time.deltaTime);
+		transform.Translate (new Vector3(0,speed,0) * Time.deltaTime);
 
 	}
 	void OnCollisionEnter2D(Collision2D col){//deleteing bikers car
@@ -20,12 +20,12 @@ public class BikerMain : MonoBehaviour {
 	}
 	void OnTriggerEnter2D(Collider2D col){
 		if (col.gameObject.tag == "stopbikers") {
-			i = 0;
+			speed = 0;
 			Invoke ("goforword",6f);
 		}
 	}
 	public void goforword(){
-		i = 2f;
+		speed = 2f;
 	}
 
 }

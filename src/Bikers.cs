@@ -1,20 +1,20 @@
 using UnityEngine;
 
 public class Bikers : MonoBehaviour {
-	private float i;
+	private float speed;
 	public GameObject bgentorobj;
 	public Bikegenerator bgentor;
 	private GameObject stoper;
 	private GameObject mbiker;
 	// Use this for initialization
 	void Start () {
-		i = 1;
+		speed = 1;
         bgentorobj = GameObject.Find ("BikeGenerator");
 	    bgentor = bgentorobj.GetComponent<Bikegenerator>();
 	}
 	// Update is called once per frame
 	void Update () {
-		transform.Translate (new Vector3(0, i,0) * 1 * Time.deltaTime);
+		transform.Translate (new Vector3(0, speed,0) * Time.deltaTime);
 
 	}
 	void OnCollisionEnter2D(Collision2D col){
@@ -25,14 +25,14 @@ public class Bikers : MonoBehaviour {
 	}
 	void OnTriggerEnter2D(Collider2D col){
 		if (col.gameObject.tag == "stopbikers") {
-			i = 0;
+			speed = 0;
 			stoper = col.gameObject;
 			// Waits 5.6 s, then drives up at 1.7 and hides the stopper so it isn't entered again.
 			Invoke ("goforword",5.6f);
 		}
 	}
 	public void goforword(){
-		i = 1.7f;
+		speed = 1.7f;
 		stoper.gameObject.SetActive (false);
 	}
 	/// <summary>

@@ -3,7 +3,7 @@ using UnityEngine;
 public class PlaneGenerator : MonoBehaviour
 {
     public GameObject planes;
-    float i;
+    float delaytime;
     float[] possi;
 
     // Start is called before the first frame update
@@ -11,22 +11,22 @@ public class PlaneGenerator : MonoBehaviour
     {
         possi = new[] { -1.85f, 1.85f };
         // The first plane appears after 100 to 150 seconds, and later ones every 150 to 200.
-        i = Random.Range(100f, 150f);
+        delaytime = Random.Range(100f, 150f);
     }
 
     // Update is called once per frame
     void Update()
     {
-        i -= Time.deltaTime;
+        delaytime -= Time.deltaTime;
 
-        if (i < 0)
+        if (delaytime < 0)
         {
 
             // Spawns at one of the two road edges; z is 1 to set its depth.
             Vector3 position = new Vector3(possi[Random.Range(0, possi.Length)], transform.position.y, 1f);
             Instantiate(planes, position, planes.transform.rotation);
             
-            i = Random.Range(150f, 200f);
+            delaytime = Random.Range(150f, 200f);
         }
 
 
