@@ -21,7 +21,7 @@ public class Gazetgenerator : MonoBehaviour
     float sheldtime;
     float timec;
     bool isfule;
-    int j;
+    int rowcoins;
 
     // Start is called before the first frame update
     void Start()
@@ -32,7 +32,7 @@ public class Gazetgenerator : MonoBehaviour
         fuletime = Random.Range(22f, 35f);
         // Coins per row, 3 to 5, because the int overload of Random.Range excludes the upper
         // bound.
-        j = Random.Range(3, 6);
+        rowcoins = Random.Range(3, 6);
         timec = Random.Range(4.0f, 9f);
 
     }
@@ -48,14 +48,14 @@ public class Gazetgenerator : MonoBehaviour
 
                 Vector3 position1 = new Vector3(Random.Range(-1.48f, 1.57f), transform.position.y, transform.position.z);
 
-                for (int i = 0; i < j; i++)
+                for (int i = 0; i < rowcoins; i++)
                 {
                     // Each coin sits one unit above the last, so a row of 4 spans y+1 to y+4.
                     position1.y += 1;
                     Instantiate(coin, position1, transform.rotation);
                 }
 
-                j = Random.Range(3, 6);
+                rowcoins = Random.Range(3, 6);
                 timec = Random.Range(4.8f, 6.6f);
             }
         }
