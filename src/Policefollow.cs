@@ -132,12 +132,12 @@ public class Policefollow : MonoBehaviour
         {
             acceleration *= -1;
 
-            transform.Rotate(new Vector3(0f, 0f, transform.rotation.z + acceleration) * (1100) * Time.deltaTime);
+            transform.Rotate(new Vector3(0f, 0f, transform.rotation.z + acceleration) * 1100 * Time.deltaTime);
         }
 
         else if (Input.acceleration.x > 0.028f)
         {
-            transform.Rotate(new Vector3(0f, 0f, -1 * (transform.rotation.z + acceleration)) * (1100) * Time.deltaTime);
+            transform.Rotate(new Vector3(0f, 0f, -1 * (transform.rotation.z + acceleration)) * 1100 * Time.deltaTime);
         }
 
     }
